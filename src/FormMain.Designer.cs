@@ -175,6 +175,7 @@ namespace velveMex
             this.cbProvider.Size = new System.Drawing.Size(121, 21);
             this.cbProvider.TabIndex = 3;
             this.cbProvider.TextChanged += new System.EventHandler(this.cbProvider_TextChanged);
+            this.cbProvider.SelectedIndexChanged += new System.EventHandler(this.cbProvider_TextChanged);
             // 
             // label2
             // 
