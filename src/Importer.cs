@@ -48,7 +48,12 @@ namespace velveMex
                             foreach (FileInfo fiMessage in diEv.GetFiles())
                             {
                                 if(fiMessage.Name != "smartindex.index")
-                                    sqlList.Add(MakeInsertSql(tableName, fiMessage));
+                                {
+                                    //a message that cannot be read is logged by MakeInsertSql and skipped
+                                    string insertSql = MakeInsertSql(tableName, fiMessage);
+                                    if(insertSql != string.Empty)
+                                        sqlList.Add(insertSql);
+                                }
                             }
                         }
                     }
@@ -165,7 +170,7 @@ namespace velveMex
         {
             try
             {
-                using (FileStream fs = new FileStream(message.FullName, FileMode.Open))
+                using (FileStream fs = new FileStream(message.FullName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 using (BinaryReader reader = new BinaryReader(fs))
                 {
                     byte[] serializedMessage = new byte[message.Length];

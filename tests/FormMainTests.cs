@@ -157,7 +157,9 @@ namespace velveMex.Tests
         {
             LoadGatewayWithTempDb();
 
-            Import();
+            // the gateway may hold a message file open while it writes it
+            using (new FileStream(Path.Combine(GatewayPath(), "Users", "admin", "inbox", "a1.msg"), FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
+                Import();
 
             Assert.EndsWith("Import completed successfully", LastLogEntry());
             Dictionary<string, Dictionary<string, string>> tables = ReadTables();
