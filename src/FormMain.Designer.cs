@@ -44,7 +44,7 @@ namespace velveMex
             this.bImport = new System.Windows.Forms.Button();
             this.fbd01 = new System.Windows.Forms.FolderBrowserDialog();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
-            this.button1 = new System.Windows.Forms.Button();
+            this.bShowHideLog = new System.Windows.Forms.Button();
             this.lLastEvent = new System.Windows.Forms.Label();
             this.gb01.SuspendLayout();
             this.gb02.SuspendLayout();
@@ -208,15 +208,15 @@ namespace velveMex
             this.progressBar1.Size = new System.Drawing.Size(387, 23);
             this.progressBar1.TabIndex = 3;
             // 
-            // button1
+            // bShowHideLog
             // 
-            this.button1.Location = new System.Drawing.Point(12, 330);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(96, 23);
-            this.button1.TabIndex = 4;
-            this.button1.Text = "Show / hide log";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.bShowHideLog.Location = new System.Drawing.Point(12, 330);
+            this.bShowHideLog.Name = "bShowHideLog";
+            this.bShowHideLog.Size = new System.Drawing.Size(96, 23);
+            this.bShowHideLog.TabIndex = 4;
+            this.bShowHideLog.Text = "Show / hide log";
+            this.bShowHideLog.UseVisualStyleBackColor = true;
+            this.bShowHideLog.Click += new System.EventHandler(this.bShowHideLog_Click);
             // 
             // lLastEvent
             // 
@@ -233,7 +233,7 @@ namespace velveMex
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(594, 380);
             this.Controls.Add(this.lLastEvent);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.bShowHideLog);
             this.Controls.Add(this.progressBar1);
             this.Controls.Add(this.bImport);
             this.Controls.Add(this.gb02);
@@ -269,7 +269,7 @@ namespace velveMex
         private System.Windows.Forms.TextBox tbInsertSql;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.ProgressBar progressBar1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button bShowHideLog;
         private System.Windows.Forms.Label lLastEvent;
     }
 }

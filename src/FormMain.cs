@@ -136,7 +136,7 @@ namespace velveMex
             ngPath = tbNgPath.Text;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void bShowHideLog_Click(object sender, EventArgs e)
         {
             formLog.Visible = !formLog.Visible;
         }

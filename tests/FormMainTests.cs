@@ -119,7 +119,7 @@ namespace velveMex.Tests
         {
             form.Log("first entry");
             Form formLog = (Form)Field(form, "formLog");
-            Button showHide = (Button)Field(form, "button1");
+            Button showHide = (Button)Field(form, "bShowHideLog");
             TextBox logBox = (TextBox)Field(formLog, "tbLog");
             Pump(() => logBox.Text.Contains("first entry"));
 
